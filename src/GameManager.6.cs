@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SocialPlatforms;
 using System.Collections;
 
 public partial class GameManager : MonoBehaviour {

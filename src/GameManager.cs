@@ -380,6 +380,10 @@ public partial class GameManager : MonoBehaviour {
 	[NonSerialized]	public	GameObject 				goNicsHandRight 		= 	null;
 	[NonSerialized]	public	GameObject 				goNicsHandLeft 			= 	null;
 
+	//------evtaria
+	[NonSerialized]	public	GameObject				goEvtaRia				=	null;
+	[NonSerialized]	public	UISpriteAnimation		uisaEvtaRia				=	null;
+
 	//bg1
 	[NonSerialized]	public	GameObject				goZmBed					=	null;
 	[NonSerialized]	public	GameObject				goZmBedCover			=	null;
