@@ -115,7 +115,10 @@ public static class Host
 		foreach (string holder in atlasHolders) Fill(room, holder, AtlasHolder(holder));
 		Fill(Talk("Stg0" + stage + ".csv"), "goSerifPrefab", Blank("SerifPrefab"), "csvFileCommon", Table("Common.csv"),
 			"csvFileItem", Table("Item.csv"), "csvFileHint", Table("Hint.csv"));
-		if (stage == 1) Blank("Doll2").AddComponent<Doll>();
+		if (stage != 1) return;
+		GameObject doll = Blank("Doll2");
+		doll.AddComponent<Doll>();
+		doll.SetActive(false);
 	}
 
 	static void ClearScene()
