@@ -50,6 +50,7 @@ public class AudioMng : MonoBehaviour {
 	public AudioClip asHandleSE = null;
 	public AudioClip asGoshiSE = null;
 	public AudioClip asBubbleSE = null;
+	public AudioClip asCountDown2SE = null;
 	
 	#endregion
 	
@@ -295,6 +296,9 @@ public class AudioMng : MonoBehaviour {
 				break;
 			case "asBubbleSE":
 				SEsource.PlayOneShot(this.asBubbleSE);
+				break;
+			case "asCountDown2SE":
+				SEsource.PlayOneShot(this.asCountDown2SE);
 				break;
 	
 		}

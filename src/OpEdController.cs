@@ -12,6 +12,7 @@ public class OpEdController : MonoBehaviour {
 
 	private void Awake(){
 		gameManagerObj = this.gameObject.GetComponent<GameManager>();
+		IllustSprite = goIllust.GetComponent<UISprite>();
 	}
 
 	void Update(){
