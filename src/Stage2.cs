@@ -480,11 +480,7 @@ public class Stage2 : MonoBehaviour
 			{
 				zoomArr = new string[] {"1","BoxBg2"};
 				zoomStartClick(zoomArr);
-
-				// The desk flag is cleared before deskClick, presumably so that the base routine
-				// toggles the desk back to open. That behavior depends on baseDeskClick.
-				gameManagerObj.bDeskOpenFlg = false;
-				deskClick();
+				boxClick("Open");
 			}
 		}
 		else if (strName == "Item6")
