@@ -433,11 +433,8 @@ public class Stage7 : MonoBehaviour
 				case "Item3":
 					if(gameManagerObj.item3GetFlg) return;
 					gameManagerObj.iconSpriteName = "Iconitem_StarBlue";
-					Destroy(gameManagerObj.goZmWashStandHandle);
-					gameManagerObj.goZmWashStandHandle = null;
 					Destroy(goStarBlue);
 					goStarBlue = null;
-					gameManagerObj.bFaucetSetFlg = false;
 					break;
 				case "Item4":
 					if(gameManagerObj.item4GetFlg) return;
