@@ -776,9 +776,8 @@ public class TalkingFrameManager : MonoBehaviour
 		// The hint window covers indexes iHintTxtIndex up to iHintTxtIndex + iHintMaxPage - 1.
 		// Example: start 5 and 3 pages allow 5..7, so Next is shown below 7 and hidden at 7.
 		if (gameManagerObj.iHintMaxPage + iHintTxtIndex <= gameManagerObj.iHintStartIndex) {
-			// Going past the end sets an absolute index built from the page count alone, not
-			// offset by iHintTxtIndex, and returns before any text is redrawn.
-			gameManagerObj.iHintStartIndex = gameManagerObj.iHintMaxPage - 1;
+			// Going past the end stays on the last page and returns before any text is redrawn.
+			gameManagerObj.iHintStartIndex = iHintTxtIndex + gameManagerObj.iHintMaxPage - 1;
 			return;
 		} else if (gameManagerObj.iHintMaxPage + iHintTxtIndex - 1 > gameManagerObj.iHintStartIndex) {
 			goNextHintButton.SetActive( true );
@@ -786,9 +785,8 @@ public class TalkingFrameManager : MonoBehaviour
 			goNextHintButton.SetActive( false );
 		}
         if (gameManagerObj.iHintStartIndex < iHintTxtIndex) {
-			// Going below the first page resets the index to 1, not to iHintTxtIndex, and returns
-			// without redrawing.
-			gameManagerObj.iHintStartIndex = 1;
+			// Going below the first page stays on the first page and returns without redrawing.
+			gameManagerObj.iHintStartIndex = iHintTxtIndex;
 			return;
 		}
         if (gameManagerObj.iHintStartIndex > iHintTxtIndex) {
