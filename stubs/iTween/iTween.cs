@@ -11,7 +11,7 @@ public class iTween : MonoBehaviour
 {
 	public enum EaseType { linear, easeOutSine }
 
-	public enum LoopType { none, pingPong }
+	public enum LoopType { pingPong }
 
 	string kind;
 	Vector3 from, to;
