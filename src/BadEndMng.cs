@@ -165,9 +165,9 @@ public class BadEndMng : MonoBehaviour {
 
     void retryGame()
     {
-        // Retry goes back only when the stored bad-end value is 1; zoomOutCard stores 2, so after
-        // that path the call does nothing.
-        if (PlayerPrefs.GetInt("iBadEnd") == 1 )
+        // Retry goes back only when the stored bad-end value is 2, which zoomOutCard stores once
+        // the end buttons are shown.
+        if (PlayerPrefs.GetInt("iBadEnd") == 2 )
             Application.LoadLevel("MainScene1");
 
         return;

@@ -92,18 +92,15 @@ public class UnplacedScriptTests
 	}
 
 	[Fact]
-	public void BadEndSkipsTheCardOnceItIsOwnedAndRetriesOnlyWhenAllowed()
+	public void BadEndSkipsTheCardOnceItIsOwnedAndItsButtonsRetry()
 	{
 		using (Game game = new Game())
 		{
 			PlayerPrefs.SetInt("iGalleryNo07", 1);
-			PlayerPrefs.SetInt("iBadEnd", 1);
 			BadEndScene();
 			game.Do("send nextTap;send nextTap;send nextTap");
 			Assert.False(Find("Zoom").activeInHierarchy);
 			Assert.True(Find("Buttons").activeInHierarchy);
-			Assert.Equal(2, PlayerPrefs.GetInt("iBadEnd"));
-			PlayerPrefs.SetInt("iBadEnd", 1);
 			game.Do("send retryGame");
 			Assert.Equal("[scene] no such scene: MainScene1", game.Printed.Last());
 			game.Do("send toTitle");
