@@ -159,6 +159,7 @@ public class ClearSceneController : MonoBehaviour
 			// a bobbing gallery button.
 			messageObj.SetActive ( false );
 			nexStageObj.SetActive(false);	//ボタン類全部表示しないように。
+			goNics = goUIPanel.transform.FindChild("Nics").gameObject;
 			goNics.transform.localPosition = new Vector3(-208,-10,0);
 			GameObject goButtons = goUIPanel.transform.FindChild("Buttons").gameObject;
 			GameObject goButtonLine = goButtons.transform.FindChild("Line").gameObject;

@@ -119,6 +119,20 @@ public class ScreenTests
 	}
 
 	[Fact]
+	public void AnEndingsClearScreenMovesNicsAndClearsTheEndFlags()
+	{
+		using (Game game = new Game())
+		{
+			GameinfoScript.bNomalEnd1Flg = true;
+			Host.Load("ClearScene");
+			Engine.Frame();
+			Assert.Equal(-208f, Named("Nics").Single().transform.localPosition.x);
+			Assert.False(GameinfoScript.bNomalEnd1Flg);
+			Assert.Empty(game.Errors);
+		}
+	}
+
+	[Fact]
 	public void TheGalleryShowsOwnedCardsOnly()
 	{
 		using (Game game = new Game("AllClearScene"))
