@@ -89,6 +89,7 @@ public class TopSceneController : MonoBehaviour {
         itapCnt++;
 
         if (itapCnt == 1){
+            closeAbout();
             resHelpPanel = MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/HelpPanelTop", goUIPanel.transform,
                 setIamgeSize, new Vector3(0, 0, 0));
 
@@ -121,6 +122,7 @@ public class TopSceneController : MonoBehaviour {
 
 	//アバウトpanel
 	public void showAbout(){
+		closeHelp();
 
 		//About
 		resHelpPanel = MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/AboutPanel", goUIPanel.transform,
