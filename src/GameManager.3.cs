@@ -263,23 +263,23 @@ public partial class GameManager : MonoBehaviour {
 		case "DeskLock":
 			if (!goZmDeskLock) {
 				goZmDeskLock=MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View1/ZmDeskLock",goPanelZoom.transform);
-				goZmLockNum1=goZmDeskLock.transform.FindChild("ImgNum1").gameObject;
-				goZmLockNum2=goZmDeskLock.transform.FindChild("ImgNum2").gameObject;
-				goZmLockNum3=goZmDeskLock.transform.FindChild("ImgNum3").gameObject;
-				goZmLockNum4=goZmDeskLock.transform.FindChild("ImgNum4").gameObject;
-				uisZmLockNum1=(UISprite)goZmLockNum1.GetComponent("UISprite");
-				uisZmLockNum2=(UISprite)goZmLockNum2.GetComponent("UISprite");
-				uisZmLockNum3=(UISprite)goZmLockNum3.GetComponent("UISprite");
-				uisZmLockNum4=(UISprite)goZmLockNum4.GetComponent("UISprite");
-				// These digits are only set when the prefab is first built, so on a later open the
-				// sprites keep whatever was last shown on them.
-				uisZmLockNum1.spriteName="NumberBlue"+iLockNumber1.ToString();
-				uisZmLockNum2.spriteName="NumberBlue"+iLockNumber2.ToString();
-				uisZmLockNum3.spriteName="NumberBlue"+iLockNumber3.ToString();
-				uisZmLockNum4.spriteName="NumberBlue"+iLockNumber4.ToString();
 			}else{
 				goZmDeskLock.gameObject.SetActive(true);
 			}
+			// Re-read on every open, as with the other shared lock digit fields, so the digits
+			// point at this lock's children and show the stored numbers.
+			goZmLockNum1=goZmDeskLock.transform.FindChild("ImgNum1").gameObject;
+			goZmLockNum2=goZmDeskLock.transform.FindChild("ImgNum2").gameObject;
+			goZmLockNum3=goZmDeskLock.transform.FindChild("ImgNum3").gameObject;
+			goZmLockNum4=goZmDeskLock.transform.FindChild("ImgNum4").gameObject;
+			uisZmLockNum1=(UISprite)goZmLockNum1.GetComponent("UISprite");
+			uisZmLockNum2=(UISprite)goZmLockNum2.GetComponent("UISprite");
+			uisZmLockNum3=(UISprite)goZmLockNum3.GetComponent("UISprite");
+			uisZmLockNum4=(UISprite)goZmLockNum4.GetComponent("UISprite");
+			uisZmLockNum1.spriteName="NumberBlue"+iLockNumber1.ToString();
+			uisZmLockNum2.spriteName="NumberBlue"+iLockNumber2.ToString();
+			uisZmLockNum3.spriteName="NumberBlue"+iLockNumber3.ToString();
+			uisZmLockNum4.spriteName="NumberBlue"+iLockNumber4.ToString();
 			callZmBg();
 			break;
 			//View2
@@ -514,24 +514,23 @@ public partial class GameManager : MonoBehaviour {
 				goZmBlueBoxCover=goZmBlueBox.transform.FindChild("BlueBoxCover").gameObject;
 				uisZmBlueBoxCover=(UISprite)goZmBlueBoxCover.GetComponent("UISprite");
 				gbmZmBlueBoxCover=(GameButtonManager)goZmBlueBoxCover.GetComponent("GameButtonManager");
-				goZmLockNum1=goZmBlueBoxCover.transform.FindChild("ImgNum1").gameObject;
-				goZmLockNum2=goZmBlueBoxCover.transform.FindChild("ImgNum2").gameObject;
-				goZmLockNum3=goZmBlueBoxCover.transform.FindChild("ImgNum3").gameObject;
-				goZmLockNum4=goZmBlueBoxCover.transform.FindChild("ImgNum4").gameObject;
-				uisZmLockNum1=(UISprite)goZmLockNum1.GetComponent("UISprite");
-				uisZmLockNum2=(UISprite)goZmLockNum2.GetComponent("UISprite");
-				uisZmLockNum3=(UISprite)goZmLockNum3.GetComponent("UISprite");
-				uisZmLockNum4=(UISprite)goZmLockNum4.GetComponent("UISprite");
-				// As with the desk lock, the digits are set only on first build; this lock shares
-				// the goZmLockNum fields, so opening another lock afterwards re-points them away
-				// from these children.
-				uisZmLockNum1.spriteName="NumberBlue"+iLockNumber1.ToString();
-				uisZmLockNum2.spriteName="NumberBlue"+iLockNumber2.ToString();
-				uisZmLockNum3.spriteName="NumberBlue"+iLockNumber3.ToString();
-				uisZmLockNum4.spriteName="NumberBlue"+iLockNumber4.ToString();
 			}else{
 				goZmBlueBox.gameObject.SetActive(true);
 			}
+			// As with the desk lock, the shared goZmLockNum fields are re-read on every open, so
+			// they point at this lock's children even after another lock was opened.
+			goZmLockNum1=goZmBlueBoxCover.transform.FindChild("ImgNum1").gameObject;
+			goZmLockNum2=goZmBlueBoxCover.transform.FindChild("ImgNum2").gameObject;
+			goZmLockNum3=goZmBlueBoxCover.transform.FindChild("ImgNum3").gameObject;
+			goZmLockNum4=goZmBlueBoxCover.transform.FindChild("ImgNum4").gameObject;
+			uisZmLockNum1=(UISprite)goZmLockNum1.GetComponent("UISprite");
+			uisZmLockNum2=(UISprite)goZmLockNum2.GetComponent("UISprite");
+			uisZmLockNum3=(UISprite)goZmLockNum3.GetComponent("UISprite");
+			uisZmLockNum4=(UISprite)goZmLockNum4.GetComponent("UISprite");
+			uisZmLockNum1.spriteName="NumberBlue"+iLockNumber1.ToString();
+			uisZmLockNum2.spriteName="NumberBlue"+iLockNumber2.ToString();
+			uisZmLockNum3.spriteName="NumberBlue"+iLockNumber3.ToString();
+			uisZmLockNum4.spriteName="NumberBlue"+iLockNumber4.ToString();
 			// This runs on every open, not only on first build, so the DownBtn children are hidden
 			// each time once bBlueBoxLockReleaseFlg is set. It depends on goZmBlueBoxCover already
 			// being assigned by an earlier first build.
@@ -589,7 +588,7 @@ public partial class GameManager : MonoBehaviour {
 				uisZmPostCover=(UISprite)goZmPostCover.GetComponent("UISprite");
 				gbmZmPostCover=(GameButtonManager)goZmPostCover.GetComponent("GameButtonManager");
 			}else{
-				goZmPostCover.gameObject.SetActive(true);
+				goZmPost.gameObject.SetActive(true);
 			}
 			callZmBg();
 			// Re-read on every open, as with the other shared lock digit fields; this lock also
