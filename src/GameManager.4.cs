@@ -383,10 +383,10 @@ public partial class GameManager : MonoBehaviour {
 			Destroy(goZmRefrigeratorLock);
 			goZmRefrigeratorLock = null;
 			// Closing the lock close-up reopens the Refrigerator close-up with item number 1, so
-			// the player goes back to the fridge view and not to the room. The footer buttons this
-			// call sets are then overwritten by setFotterButton at the end of this method.
+			// the player goes back to the fridge view and not to the room. It returns here so the
+			// footer buttons this call sets are not overwritten by setFotterButton below.
 			baseZoomStartClick("Refrigerator",1);
-			break;
+			return;
 		case "DeskBg11":
 			Destroy(goZmDeskBg11);
 			goZmDeskBg11 = null;
