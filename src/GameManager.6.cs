@@ -306,10 +306,10 @@ public partial class GameManager : MonoBehaviour {
                 //開けていない状態ならイベント時に上に表示する
                 if (bBoxOpenFlg == true)
                 {
-                    goCircleOnBox.SetActive(true);
-                    goSquareOnBox.SetActive(true);
-                    goTriangleOnBox.SetActive(true);
-                    goGreenOnBox.SetActive(true);
+                    if (goCircleOnBox) { goCircleOnBox.SetActive(true); }
+                    if (goSquareOnBox) { goSquareOnBox.SetActive(true); }
+                    if (goTriangleOnBox) { goTriangleOnBox.SetActive(true); }
+                    if (goGreenOnBox) { goGreenOnBox.SetActive(true); }
                 }
             }
         }
