@@ -450,6 +450,7 @@ public class Stage2 : MonoBehaviour
 			{
 				zoomArr = new string[] {"1","Shelf"};
 				zoomStartClick(zoomArr);
+				shelfUnderCoverClick("Open");
 			}
 		}
 		else if (strName == "Item3")

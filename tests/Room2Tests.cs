@@ -140,4 +140,18 @@ public class Room2Tests
 			Assert.Empty(game.Errors);
 		}
 	}
+
+	[Fact]
+	public void ClosingTheTriangleCloseUpBeforeTakingItBringsBackTheOpenCover()
+	{
+		using (Game game = Room2())
+		{
+			game.Do("send zoomStartClick 1 Item1\nsend keyClick\nwait 2\nsend FrameTap\nsend footerViewChangeClick 4\nsend itemChoiceOn 1 Item1\nsend zoomStartClick 1 Shelf\n" +
+				"send screwClick 1\nsend screwClick 2\nsend screwClick 3\nsend screwClick 4\nwait 1.2\n" +
+				"send shelfUnderCoverClick 0 Open\nsend zoomStartClick 1 Item2\nsend zoomEndClick 1 Item2");
+			Assert.Equal("bg4_ZmShelf_SitaOpen", game.Find<GameManager>().uisZmShelfUnderBg4.spriteName);
+			Assert.Contains("    Triangle(Clone)", Host.Look().Split('\n').Select(l => l.TrimEnd()));
+			Assert.Empty(game.Errors);
+		}
+	}
 }
