@@ -168,7 +168,7 @@ public class Stage1 : MonoBehaviour
 
 			// Pieces already placed on the music box are rebuilt each time view 4 is entered,
 			// because other view changes destroy them.
-			if (bDollSetFlg)
+			if (bDollSetFlg && !gameManagerObj.item6GetFlg)
 			{
 				gameManagerObj.goOrugoruBearOnView = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View4/OrugoruBearOnView", gameManagerObj.goUIPanel.transform);
 			}
@@ -340,6 +340,7 @@ public class Stage1 : MonoBehaviour
 				gameManagerObj.gbmSerifFotter.strArgument = itemTypeText;
 				gameManagerObj.gbmSerifFotter.intArgument = iViewNumber;
 				gameManagerObj.uisZmItem3Img.spriteName = "item_Doll1";
+				bDollOpenFlg = false;
 				// The doll becomes tappable (dollClick) only after it has been collected.
 				if (gameManagerObj.item3GetFlg)
 				{
@@ -757,6 +758,7 @@ public class Stage1 : MonoBehaviour
 		gameManagerObj.goCancelBtn.SetActive(false);
 		gameManagerObj.bMoveOKFlg = false;
 		yield return new WaitForSeconds(1.0f);
+		gameManagerObj.bMoveOKFlg = true;
 		zoomEndClick(zoomArr);
 		// Input stays blocked at the end; this coroutine leaves unlocking to whatever follows
 		// dialogue 21.
@@ -1021,7 +1023,7 @@ public class Stage1 : MonoBehaviour
 			gameManagerObj.bItem5ChoiceFlg = false;
 			Destroy(gameManagerObj.item5IconObj);
 			gameManagerObj.item5IconObj = null;
-			gameManagerObj.goOrugoruBearOnView = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View4/OrugoruBearOnView", gameManagerObj.goPanelZoom.transform);
+			gameManagerObj.goOrugoruBearOnView = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View4/OrugoruBearOnView", gameManagerObj.goUIPanel.transform);
 			gameManagerObj.bMoveOKFlg = false;
 			gameManagerObj.GCtalkingframemanager.StartTalkingSolo(23, "Common");
 		}

@@ -100,4 +100,17 @@ public class Room1Tests
 			Assert.Empty(game.Errors);
 		}
 	}
+
+	[Fact]
+	public void TheKeyCutSceneClosesTheDoorLockCloseUpBeforeItsTalk()
+	{
+		using (Game game = new Game("StageStart"))
+		{
+			game.Do(Opening + ";" + ToDeskLock + DeskCode + ";" + ToDollDrop + ";" + ToClear.Substring(0, ToClear.IndexOf("wait 5") + 6));
+			Assert.Contains("[text] Room 1, talk 21, line 1", game.Printed);
+			Assert.False(game.Find<GameManager>().bZoomFlg);
+			Assert.DoesNotContain("ZmDoorLockBg3", Host.Look());
+			Assert.Empty(game.Errors);
+		}
+	}
 }
