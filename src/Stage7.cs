@@ -1516,7 +1516,7 @@ public class Stage7 : MonoBehaviour
 				"Prefabs/GameSecne/View1/CarBox",gameManagerObj.goPanelZoom.transform); 
 			gameManagerObj.bMoveOKFlg = true;
 			bCarGetBoxFlg = true;
-		}else if(PlayerPrefs.GetInt("iGalleryNo09") == 0 && !bCarGetGalleryxFlg){
+		}else if(bCarGetBoxFlg && PlayerPrefs.GetInt("iGalleryNo09") == 0 && !bCarGetGalleryxFlg){
 			gameManagerObj.bMoveOKFlg = false;
 			gameManagerObj.item8GetFlg = false;
 			AudioMng.instance.playCar();

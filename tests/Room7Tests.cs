@@ -138,4 +138,18 @@ public class Room7Tests
 			Assert.Empty(game.Errors);
 		}
 	}
+
+	[Fact]
+	public void TheCarRunWithNoBatteryBeforeTheBoxIsOutDoesNothing()
+	{
+		using (Game game = Room())
+		{
+			game.Do(Talk + ";send footerViewChangeClick 17;" + ColourLock + ";send firePlaceBoxClick 0 Open;send itemGet 0 Item8;send zoomEndClick 1 FireplaceBox;"
+				+ "send itemChoiceOn 1 Item8;send zoomStartClick 1 Item8;send carClick 0 Ura;send zoomEndClick 1 Item8;" + ToTheBed
+				+ ";send zoomStartClick 1 BedUnder;send itemChoiceOn 1 Item8;send underBedClick;wait 8");
+			Assert.True(game.Find<GameManager>().item8GetFlg);
+			Assert.False(Shows("Gallery9(Clone)"));
+			Assert.Empty(game.Errors);
+		}
+	}
 }
