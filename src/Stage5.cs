@@ -32,7 +32,8 @@ public class Stage5 : MonoBehaviour {
 	/// <summary>
 	/// Puzzle progress flags. Bread: bBreadGetFlg (taken from the desk), then bBreadBakeFlg
 	/// (toasted). Apple: bAppleChangeFlg (cut), then bAppleUseFlg (put in pie). Pie: bPieCutFlg
-	/// (desk pie cut), then bItem5SetFlg (strip set), then bPieSetFlg (in oven).
+	/// (desk pie cut), then bItem5SetFlg (strip set), then bPieSetFlg (in oven), then bPieBakeFlg
+	/// (baked).
 	/// </summary>
 	bool  bBreadBakeFlg;
 	bool  bAppleChangeFlg;
@@ -40,6 +41,7 @@ public class Stage5 : MonoBehaviour {
 	bool  bPieCutFlg;
 	bool  bItem5SetFlg;
 	bool  bPieSetFlg;
+	bool  bPieBakeFlg;
 	bool  bBreadGetFlg;
 
 	GameObject masterObj;
@@ -616,6 +618,14 @@ public class Stage5 : MonoBehaviour {
 				// it toggles the collider.
 				this.goPie = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View12/Pie", this.gameManagerObj.goPanelZoom.transform);
 				this.bcPie = (BoxCollider)this.goPie.GetComponent("BoxCollider");
+			} else if (this.bPieBakeFlg && this.gameManagerObj.item6GetFlg == false) {
+				// The baked pie stays in the open oven until it is taken.
+				this.gameManagerObj.uisZmOvenCover.spriteName = "bg11_ZmOvenOpen";
+				this.gameManagerObj.gbmZmOven.strArgument = "Close";
+				this.goPie = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View12/Pie", this.gameManagerObj.goPanelZoom.transform);
+				this.uisPie = (UISprite)this.goPie.GetComponent("UISprite");
+				this.uisPie.spriteName = "bg11_ZmOven_Pie3";
+				this.goPieBaked = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View12/PieBaked", this.gameManagerObj.goPanelZoom.transform);
 			}
 			break;
 		}
@@ -1311,6 +1321,7 @@ public class Stage5 : MonoBehaviour {
 			this.uisPie = (UISprite)this.goPie.GetComponent("UISprite");
 			this.uisPie.spriteName = "bg11_ZmOven_Pie3";
 			this.goPieBaked = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View12/PieBaked", this.gameManagerObj.goPanelZoom.transform);
+			this.bPieBakeFlg = true;
 			Destroy(this.goZmOvenHot);
 			this.goZmOvenHot = null;
 			yield return new WaitForSeconds( 1.1f );

@@ -132,4 +132,23 @@ public class Room5Tests
 			Assert.True(manager.item4IconObj.activeInHierarchy);
 		}
 	}
+
+	[Fact]
+	public void TheBakedPieIsStillInTheOvenWhenItIsReopened()
+	{
+		using (Game game = new Game("RoomSelectScene", clearedStages: 4))
+		{
+			game.Do(Enter + ";send itemGet 0 Item2;send zoomEndClick 1 ShelfBg12;send itemGet 0 Item3;send FrameTapSolo 0 Common;send zoomEndClick 1 Refrigerator");
+			game.Do("send itemGet 0 Item4;send zoomEndClick 1 Oven;send itemGet 0 Item5;send zoomEndClick 1 DeskBg11");
+			game.Do("send itemChoiceOn 2 Item3;send zoomStartClick 2 Item3;send itemChoiceOn 1 Item2;send appleClick;send zoomEndClick 1 Item3");
+			game.Do("send itemChoiceOn 3 Item4;send zoomStartClick 3 Item4;send itemChoiceOn 2 Item3;send pieClick;send itemChoiceOn 4 Item5;send pieClick;send zoomEndClick 1 Item4");
+			game.Do("send footerViewChangeClick 12;send itemChoiceOn 3 Item4;send zoomStartClick 1 Oven;send ovenClick 0 Open;send ovenClick 0 Close;wait 5");
+			game.Do("send FrameTap;send FrameTap;send FrameTap;send FrameTap;wait 2;send FrameTap;send FrameTap;wait 5");
+			Assert.Contains("PieBaked(Clone)", Host.Look());
+
+			game.Do("send zoomEndClick 1 Oven;send zoomStartClick 1 Oven");
+			Assert.Contains("PieBaked(Clone)", Host.Look());
+			Assert.Empty(game.Errors);
+		}
+	}
 }
