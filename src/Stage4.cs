@@ -1145,6 +1145,7 @@ public class Stage4 : MonoBehaviour{
 
 				goBud = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View5/Bud", this.gameManagerObj.goPanelZoom.transform);
 				TweenAlpha.Begin(goBud, fWaitTime , 1f);					// 芽が出る
+				bBudFlg = true;
 
 				yield return new WaitForSeconds(fWaitTime * 2f);
 
