@@ -139,7 +139,7 @@ public class Stage4 : MonoBehaviour{
 		//-------------------------------------
 		// アイテム初期化。
 		//-------------------------------------
-		gameManagerObj.goKumade = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View6/Kumade", gameManagerObj.goPanelZoom.transform);
+		gameManagerObj.goKumade = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View6/Kumade", gameManagerObj.goUIPanel.transform);
 
 		//-------------------------------------
 		// アイテム仕掛け

@@ -117,4 +117,15 @@ public class Room4Tests
 			Assert.Empty(game.Errors);
 		}
 	}
+
+	[Fact]
+	public void TheRakeLiesOnView6NotInTheZoomPanel()
+	{
+		using (Game game = new Game("RoomSelectScene", clearedStages: 3))
+		{
+			GameManager gm = game.Do(Enter).Find<GameManager>();
+			Assert.Same(gm.goUIPanel.transform, gm.goKumade.transform.parent);
+			Assert.Empty(game.Errors);
+		}
+	}
 }
