@@ -784,10 +784,11 @@ public class Stage6 : MonoBehaviour {
 			break;
 
 		case "Item3" :
-
-			// 2017.08.04_修正　取得即ズーム
-			zoomArr = new string[] { "1", "WashStand" };
-			zoomStartClick(zoomArr);
+			if (!gameManagerObj.item3GetFlg) {
+				// 2017.08.04_修正　取得即ズーム
+				zoomArr = new string[] { "1", "WashStand" };
+				zoomStartClick(zoomArr);
+			}
 			break;
 
 		case "Item5" :
@@ -1615,6 +1616,8 @@ public class Stage6 : MonoBehaviour {
 		// one is gone, so two overlays are never stacked.
 		if (!goZmBathChangeWaterLast) {
 			goZmBathChangeWaterLast	= MyLibrary.MyMethod._ObjectInstanceStartRetrun( "Prefabs/GameSecne/View15/ZmBathChangeWater", gameManagerObj.goPanelZoom.transform );
+			uisZmBathChangeWater = goZmBathChangeWaterLast.GetComponent ("UISprite") as UISprite;
+			uisZmBathChangeWater.spriteName = "bg14_ZmBath_WaterGreen2";
 		}
 		if (!goBubble) {
 			goBubble	= MyLibrary.MyMethod._ObjectInstanceStartRetrun( "Prefabs/GameSecne/View15/Bubble", gameManagerObj.goPanelZoom.transform );
