@@ -1373,6 +1373,10 @@ public class Stage5 : MonoBehaviour {
 			Destroy(this.goSmoke3);
 			this.goSmoke3 = null;
 		}
+		if (this.goSmoke) {
+			Destroy(this.goSmoke);
+			this.goSmoke = null;
+		}
 		if (this.goBreadOnBg11) {
 			Destroy(this.goBreadOnBg11);
 			this.goBreadOnBg11 = null;
@@ -1396,6 +1400,10 @@ public class Stage5 : MonoBehaviour {
 		if (this.goPie) {
 			Destroy(this.goPie);
 			this.goPie = null;
+		}
+		if (this.goPieBaked) {
+			Destroy(this.goPieBaked);
+			this.goPieBaked = null;
 		}
 		if (this.goZmOvenHot) {
 			Destroy(this.goZmOvenHot);
