@@ -139,7 +139,7 @@ public class Stage4 : MonoBehaviour{
 		//-------------------------------------
 		// アイテム初期化。
 		//-------------------------------------
-		gameManagerObj.goKumade = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View6/Kumade", gameManagerObj.goPanelZoom.transform);
+		gameManagerObj.goKumade = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View6/Kumade", gameManagerObj.goUIPanel.transform);
 
 		//-------------------------------------
 		// アイテム仕掛け
@@ -768,7 +768,6 @@ public class Stage4 : MonoBehaviour{
 			gameManagerObj.bMoveOKFlg = false;
 			AudioMng.instance.playSE("asDoorKeyOpentSE");
 			gameManagerObj.bPostLockReleaseFlg = true;
-			AudioMng.instance.playSE("asDoorKeyOpentSE");
 
 			gameManagerObj.GCtalkingframemanager.StartTalkingSolo(62 , "Common");
 			gameManagerObj.StartCoroutine("changeLockPanel");		// ロックパネル外すコルーチン起動
@@ -1145,6 +1144,7 @@ public class Stage4 : MonoBehaviour{
 
 				goBud = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View5/Bud", this.gameManagerObj.goPanelZoom.transform);
 				TweenAlpha.Begin(goBud, fWaitTime , 1f);					// 芽が出る
+				bBudFlg = true;
 
 				yield return new WaitForSeconds(fWaitTime * 2f);
 
