@@ -768,6 +768,7 @@ public class Stage4 : MonoBehaviour{
 			gameManagerObj.bMoveOKFlg = false;
 			AudioMng.instance.playSE("asDoorKeyOpentSE");
 			gameManagerObj.bPostLockReleaseFlg = true;
+			AudioMng.instance.playSE("asDoorKeyOpentSE");
 
 			gameManagerObj.GCtalkingframemanager.StartTalkingSolo(62 , "Common");
 			gameManagerObj.StartCoroutine("changeLockPanel");		// ロックパネル外すコルーチン起動
