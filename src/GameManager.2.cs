@@ -47,13 +47,14 @@ public partial class GameManager : MonoBehaviour {
 	
 	void Update()
 	{
-		if (goEvtaRia)
+		if (goEvtaRia && uisaEvtaRia.enabled)
 		{
 			fBlinkTime += Time.deltaTime;
 			
 			// Once the blink timer passes fClearBlinkTime the coroutine is started, and it resets
 			// fBlinkTime to zero at once, so one start happens per threshold crossing rather than
-			// every frame.
+			// every frame. The timer runs only while the animation plays, so nothing starts again
+			// during the coroutine's 6 to 10 second wait.
 			if (fClearBlinkTime < fBlinkTime)
 			{
 				StartCoroutine("WaitForIt", uisaEvtaRia);

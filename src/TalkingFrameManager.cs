@@ -238,7 +238,7 @@ public class TalkingFrameManager : MonoBehaviour
     void Update()
     {
         // まばたき
-        if (goEye1)
+        if (goEye1 && uisaEye1.enabled)
         {
             // Each eye counts its own time, but WaitForIt resets both counters, so a blink on
             // either eye restarts the wait for both.
@@ -250,7 +250,7 @@ public class TalkingFrameManager : MonoBehaviour
                 StartCoroutine("WaitForIt", uisaEye1);
             }
         }
-        if (goEye2)
+        if (goEye2 && uisaEye2.enabled)
         {
             fBlinkTime2 += Time.deltaTime;
             if (fClearBlinkTime < fBlinkTime2)
