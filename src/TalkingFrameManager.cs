@@ -562,7 +562,8 @@ public class TalkingFrameManager : MonoBehaviour
         if (gameManagerObj.goFooter) gameManagerObj.goFooter.SetActive(true);
 
         // Ends a conversation by firing the stage event that belongs to the line where it stopped;
-        // TempTextIndex still holds the index of the final line at this point.
+        // TempTextIndex still holds the index of the final line at this point (-1 after a Common
+        // or Item line).
         if ( GameinfoScript.challengeStageNum == 1 )
         {
             if(TempTextIndex == 2 ) {
@@ -833,20 +834,32 @@ public class TalkingFrameManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Only "Stg01" stores a stage index here; other stage types leave TempTextIndex as it was.
+    /// Every stage type stores its index in TempTextIndex; Common and Item lines set it to -1, so
+    /// EndTalking does not fire the event of an earlier stage talk again.
     /// </summary>
     public void setTmpTextIndex(int iTextIndex, string fileType)
     {
         switch (fileType)
         {
             case "Stg01":
+            case "Stg02":
+            case "Stg03":
+            case "Stg04":
+            case "Stg05":
+            case "Stg06":
+            case "Stg07":
+            case "Stg08":
+            case "Stg09":
+            case "Stg10":
                 TempTextIndex = iTextIndex;
                 break;
             case "Common":
                 TempTextIndexCommon = iTextIndex;
+                TempTextIndex = -1;
                 break;
             case "Item":
                 TempTextIndexItem = iTextIndex;
+                TempTextIndex = -1;
                 break;
         }
 

@@ -115,6 +115,19 @@ public class RoomJobTests
 	}
 
 	[Fact]
+	public void AStageLineShownAloneStepsOnAndItsEventFiresOnlyWhenItEnds()
+	{
+		using (Game game = new Game("RoomSelectScene", clearedStages: 1))
+		{
+			game.Do(Room(2) + ";send FrameTap;send zoomText 24 Stg02;tap FooterBtn");
+			Assert.Equal("[text] Room 2, talk 22, line 4", game.Printed.Last(l => l.StartsWith("[text]")));
+			game.Do("tap FooterBtn;send itemChoiceOn 1 Item1;send zoomStartClick 1 Item1;tap FooterBtn");
+			Assert.Equal(1, Count(game, "[se] asDoorOpentSE"));
+			Assert.Empty(game.Errors);
+		}
+	}
+
+	[Fact]
 	public void HelpAndHomeAreRefusedDuringACloseUpATalkOrACutScene()
 	{
 		using (Game game = new Game("StageStart"))
