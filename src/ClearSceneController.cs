@@ -198,7 +198,7 @@ public class ClearSceneController : MonoBehaviour
 	
 	private void Update ()
 	{
-		if (goNicsEye)
+		if (goNicsEye && uisaNicsEye.enabled)
 		{
 			fBlinkTime += Time.deltaTime;
 			if (fClearBlinkTime < fBlinkTime)
