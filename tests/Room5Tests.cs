@@ -6,6 +6,9 @@ public class Room5Tests
 {
 	// From the room select to Room005, past its opening line.
 	const string Enter = "send roomSelectActionNomal 5;wait 2;send gameSceneMove;wait 1;send FrameTap";
+	// Entered, with items 2 to 5 taken straight from the shelf, fridge, oven and desk close-ups.
+	const string ItemsInHand = Enter + ";send itemGet 0 Item2;send zoomEndClick 1 ShelfBg12;send itemGet 0 Item3;send FrameTapSolo 0 Common;send zoomEndClick 1 Refrigerator;"
+		+ "send itemGet 0 Item4;send zoomEndClick 1 Oven;send itemGet 0 Item5;send zoomEndClick 1 DeskBg11";
 
 	static string Press(string function, params int[] times)
 	{
@@ -115,8 +118,7 @@ public class Room5Tests
 	{
 		using (Game game = new Game("RoomSelectScene", clearedStages: 4))
 		{
-			game.Do(Enter + ";send itemGet 0 Item2;send zoomEndClick 1 ShelfBg12;send itemGet 0 Item3;send FrameTapSolo 0 Common;send zoomEndClick 1 Refrigerator");
-			game.Do("send itemGet 0 Item4;send zoomEndClick 1 Oven;send itemGet 0 Item5;send zoomEndClick 1 DeskBg11");
+			game.Do(ItemsInHand);
 			GameManager manager = game.Find<GameManager>();
 
 			// The strip before the apple filling, and the apple before it is cut.
@@ -138,8 +140,7 @@ public class Room5Tests
 	{
 		using (Game game = new Game("RoomSelectScene", clearedStages: 4))
 		{
-			game.Do(Enter + ";send itemGet 0 Item2;send zoomEndClick 1 ShelfBg12;send itemGet 0 Item3;send FrameTapSolo 0 Common;send zoomEndClick 1 Refrigerator");
-			game.Do("send itemGet 0 Item4;send zoomEndClick 1 Oven;send itemGet 0 Item5;send zoomEndClick 1 DeskBg11");
+			game.Do(ItemsInHand);
 			game.Do("send itemChoiceOn 2 Item3;send zoomStartClick 2 Item3;send itemChoiceOn 1 Item2;send appleClick;send zoomEndClick 1 Item3");
 			game.Do("send itemChoiceOn 3 Item4;send zoomStartClick 3 Item4;send itemChoiceOn 2 Item3;send pieClick;send itemChoiceOn 4 Item5;send pieClick;send zoomEndClick 1 Item4");
 			game.Do("send footerViewChangeClick 12;send itemChoiceOn 3 Item4;send zoomStartClick 1 Oven;send ovenClick 0 Open;send ovenClick 0 Close;wait 5");
