@@ -878,14 +878,4 @@ public partial class GameManager : MonoBehaviour {
 	/// </summary>
 	private int itapCnt				=	0;
 
-	/// <summary>
-	/// These four are static, so every GameManager instance shares them. They also outlive the
-	/// destruction of a GameManager and scene reloads for as long as the script domain lives.
-	/// Clearing them is never done by making a new instance; it must be done explicitly.
-	/// </summary>
-	private static Dictionary<string,int> dj=new Dictionary<string, int>();
-	private static Dictionary<string,int> dk=new Dictionary<string, int>();
-	private static Dictionary<string,int> dl=new Dictionary<string, int>();
-	private static Dictionary<string,int> dm=new Dictionary<string, int>();
-
 }
