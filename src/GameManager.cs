@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using System.IO.Compression;
-using System.Collections.Generic;
 
 public partial class GameManager : MonoBehaviour {
 
