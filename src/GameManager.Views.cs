@@ -100,8 +100,8 @@ public partial class GameManager : MonoBehaviour {
 			goCancelBtn 		= goFooter.transform.FindChild("ZoomCancel").gameObject;
 		}
 		// Width is half the screen width in pixels; on a 1080-wide screen it comes out as 540.
-		Width 	= System.Convert.ToInt32(Screen.width / 2);
-		Height 	= System.Convert.ToInt32(Screen.height);
+		Width 	= Screen.width / 2;
+		Height 	= Screen.height;
 		// A 1x1 rect at y = screen height, just below the visible area, so the text field drawn in
 		// OnGUI sits off screen.
 		rect1 	= new Rect( 0, Height, 1, 1 );
