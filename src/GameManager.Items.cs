@@ -720,9 +720,9 @@ public partial class GameManager : MonoBehaviour {
     /// goItemChoiceBg has to exist before this is called. It is created the first time
     /// baseItemChoiceOn runs.
     /// </summary>
-    public void chgItemChoiceBg(bool fActive, int itemNo)
+    public void chgItemChoiceBg(bool bActive, int itemNo)
     {
-        goItemChoiceBg.gameObject.SetActive(fActive);
+        goItemChoiceBg.gameObject.SetActive(bActive);
     }
 	/// <summary>
 	/// Hides the shared highlight, which baseItemChoiceOn must already have created.
