@@ -39,7 +39,7 @@ public partial class GameManager : MonoBehaviour {
             // The normal footer is hidden while a balloon is up. The balloon footer takes its
             // place until type 1 arrives.
             goFooter.SetActive(false);
-            string strArgument2 = argumentArr[1];
+            string strSerifName = argumentArr[1];
 
             // The balloon footer is built on first use and then only reactivated. Its child
             // lookups by the names "FooterBtn" and "dummyCollider" therefore run once.
@@ -57,7 +57,7 @@ public partial class GameManager : MonoBehaviour {
             // Counts how many balloons this footer button has advanced through. It is incremented
             // on every open, including the first.
             gbmSerifFotter.intArgument++;
-            callSerif(strArgument2, "Serif");
+            callSerif(strSerifName, "Serif");
             setFotterButtonForZoom("Item1", 1);
         }
     }
@@ -892,9 +892,9 @@ public partial class GameManager : MonoBehaviour {
         // ImgTopName plus the digit, for example ImgTopName + "0".
         int iMax = 9;
         int iType = int.Parse(argumentArr[0]);
-        string strArgument2 = argumentArr[1];
+        string strDirection = argumentArr[1];
 
-        if (strArgument2 == "down")
+        if (strDirection == "down")
         {
             switch (iType)
             {
