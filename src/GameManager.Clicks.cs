@@ -134,8 +134,8 @@ public partial class GameManager : MonoBehaviour {
         {
             // resHelpPanel must exist here. It is only created when itapCnt is 1, and closeHelp
             // resets the counter to 0.
-            UISprite uis1 = (UISprite)resHelpPanel.GetComponent("UISprite");
-            uis1.spriteName = "Top_Help" + itapCnt.ToString();
+            UISprite uisHelpPanel = (UISprite)resHelpPanel.GetComponent("UISprite");
+            uisHelpPanel.spriteName = "Top_Help" + itapCnt.ToString();
             if (itapCnt == 4) { closeHelp(); }
         }
     }
