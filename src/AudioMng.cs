@@ -76,11 +76,11 @@ public class AudioMng : MonoBehaviour {
         {
             // Music and effects sources always exist after Awake; the ambient sources are added
             // lazily on first play.
-            this.BGMsource = this.gameObject.AddComponent<AudioSource>() as AudioSource;
+            this.BGMsource = this.gameObject.AddComponent<AudioSource>();
         }
         if (!SEsource)
         {
-            this.SEsource = this.gameObject.AddComponent<AudioSource>() as AudioSource;
+            this.SEsource = this.gameObject.AddComponent<AudioSource>();
         }
     }
 
@@ -110,7 +110,7 @@ public class AudioMng : MonoBehaviour {
 		if (!Watersource) {
 			// Created once and reused, so repeated calls restart the same source instead of
 			// stacking copies of the loop.
-			Watersource = this.gameObject.AddComponent<AudioSource>() as AudioSource;
+			Watersource = this.gameObject.AddComponent<AudioSource>();
 		}
 		Watersource.loop = true;
 		Watersource.clip = (Resources.Load("Bgm/Water") as AudioClip);
@@ -125,7 +125,7 @@ public class AudioMng : MonoBehaviour {
 
 	public void playOven(){
 		if (!Ovensource) {
-			Ovensource = this.gameObject.AddComponent<AudioSource>() as AudioSource;
+			Ovensource = this.gameObject.AddComponent<AudioSource>();
 		}
 		Ovensource.loop = true;
 		Ovensource.clip = (Resources.Load("Bgm/Oven") as AudioClip);
@@ -138,7 +138,7 @@ public class AudioMng : MonoBehaviour {
 
 	public void playBubble(){
 		if (!Bubblesource) {
-			Bubblesource = this.gameObject.AddComponent<AudioSource>() as AudioSource;
+			Bubblesource = this.gameObject.AddComponent<AudioSource>();
 		}
 		Bubblesource.loop = true;
 		Bubblesource.clip = (Resources.Load("Bgm/Bubble") as AudioClip);
@@ -155,7 +155,7 @@ public class AudioMng : MonoBehaviour {
 
 	public void playCar(){
 		if(!Carsource){
-			Carsource = this.gameObject.AddComponent<AudioSource>() as AudioSource;
+			Carsource = this.gameObject.AddComponent<AudioSource>();
 		}
 		
 		Carsource.loop = true;
