@@ -13,7 +13,6 @@ public class RenderFrontThanNGUI : MonoBehaviour
 		// Each renderer gets its own material instance; children deeper than one level keep
 		// theirs.
 		base.renderer.material.renderQueue = this._RenderQueue;
-		Transform transform = base.transform;
 		for (int i = 0; i < transform.childCount; i++)
 		{
 			transform.GetChild(i).gameObject.renderer.material.renderQueue = this._RenderQueue;
