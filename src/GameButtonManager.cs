@@ -24,13 +24,13 @@ public class GameButtonManager : MonoBehaviour
         // An empty name turns the button off completely.
         if (functionName == string.Empty) return;
 
-        GameObject obj;
+        GameObject receiver;
         if (selfFlg) {
-            obj = GameObject.FindGameObjectWithTag("GameManager");
+            receiver = GameObject.FindGameObjectWithTag("GameManager");
         } else{
             // With selfFlg false, the message goes to the root object of this button's hierarchy
             // instead.
-            obj = gameObject.transform.root.gameObject;
+            receiver = gameObject.transform.root.gameObject;
         }
 
         // call with parameter string array
@@ -39,22 +39,22 @@ public class GameButtonManager : MonoBehaviour
             string[] args;
             string s = intArgument.ToString();
             args = new string[] { s, strArgument };
-            obj.SendMessage(functionName, args);
+            receiver.SendMessage(functionName, args);
 
         }   // call with parameter generic
         else if (intArgument != 0)
         {
-            obj.SendMessage(functionName, intArgument);
+            receiver.SendMessage(functionName, intArgument);
 
         }   // call with parameter string
         else if (strArgument != string.Empty)
         {
-            obj.SendMessage(functionName, strArgument);
+            receiver.SendMessage(functionName, strArgument);
 
         }   // witout parameter
         else
         {
-            obj.SendMessage(functionName);
+            receiver.SendMessage(functionName);
         }
     }
 }
