@@ -37,8 +37,7 @@ public class GameButtonManager : MonoBehaviour
         if ((intArgument != 0 && strArgument != string.Empty) || arrFlg)
         {
             string[] args;
-            string s = intArgument.ToString();
-            args = new string[] { s, strArgument };
+            args = new string[] { intArgument.ToString(), strArgument };
             receiver.SendMessage(functionName, args);
 
         }   // call with parameter generic
