@@ -1178,8 +1178,7 @@ public class TalkingFrameManager : MonoBehaviour
 
     // CSVファイルから、テキストデータ(2次元配列文字列)を返す。
     private string[,] CSVLoad(TextAsset csvtext) {
-        string[,] array = SplitCsvGrid(csvtext.text);
-        return array;
+        return SplitCsvGrid(csvtext.text);
     }
 
     // CSVを2次元配列に変換する
