@@ -2,12 +2,12 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Thirty-second countdown. value counts elapsed seconds upward, and each whole second picks the
+/// Thirty-second countdown. fElapsedTime counts elapsed seconds upward, and each whole second picks the
 /// shown sprite and the shared CountNo.
 /// </summary>
 public class CountDown : MonoBehaviour {
 
-    private float value;
+    private float fElapsedTime;
     private GameObject goRedPanel;
     private UISprite uisSelf;
     private int iAlertCount = 0;
@@ -24,8 +24,8 @@ public class CountDown : MonoBehaviour {
     {
         uisSelf = this.gameObject.GetComponent<UISprite>();
         uisSelf.spriteName = "numberCD" + GameinfoScript.CountNo;
-        // With CountNo set to 30 just above, this always starts value at 0.
-        value = 30 - GameinfoScript.CountNo;
+        // With CountNo set to 30 just above, this always starts fElapsedTime at 0.
+        fElapsedTime = 30 - GameinfoScript.CountNo;
     }
 
 	void Update () {
@@ -33,7 +33,7 @@ public class CountDown : MonoBehaviour {
         // Only the time increment depends on the flag; countDownSecond runs every frame, so the
         // display holds still while the flag is false.
         if (GameinfoScript.bCountDownFlg)
-            value += Time.deltaTime;
+            fElapsedTime += Time.deltaTime;
         
 
             //1秒たつと値ごとに切り替え
@@ -42,9 +42,9 @@ public class CountDown : MonoBehaviour {
 
     void countDownSecond()
     {
-        // With value exactly 0 no branch matches, so the first alert waits until time has
+        // With fElapsedTime exactly 0 no branch matches, so the first alert waits until time has
         // advanced.
-        if (0 < value && value < 1)
+        if (0 < fElapsedTime && fElapsedTime < 1)
         {
             uisSelf.spriteName = "numberCD30"; 
             GameinfoScript.CountNo = 30;
@@ -58,7 +58,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (1 <= value && value < 2)
+        if (1 <= fElapsedTime && fElapsedTime < 2)
         {
             uisSelf.spriteName = "numberCD29"; 
             GameinfoScript.CountNo = 29;
@@ -70,7 +70,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (2 <= value && value < 3)
+        if (2 <= fElapsedTime && fElapsedTime < 3)
         {
             uisSelf.spriteName = "numberCD28"; 
             GameinfoScript.CountNo = 28;
@@ -82,7 +82,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (3 <= value && value < 4)
+        if (3 <= fElapsedTime && fElapsedTime < 4)
         {
             uisSelf.spriteName = "numberCD27"; 
             GameinfoScript.CountNo = 27;
@@ -94,7 +94,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (4 <= value && value < 5)
+        if (4 <= fElapsedTime && fElapsedTime < 5)
         {
             uisSelf.spriteName = "numberCD26"; 
             GameinfoScript.CountNo = 26;
@@ -106,7 +106,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (5 <= value && value < 6)
+        if (5 <= fElapsedTime && fElapsedTime < 6)
         {
             uisSelf.spriteName = "numberCD25"; 
             GameinfoScript.CountNo = 25;
@@ -118,7 +118,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (6 <= value && value < 7)
+        if (6 <= fElapsedTime && fElapsedTime < 7)
         {
             uisSelf.spriteName = "numberCD24";
             GameinfoScript.CountNo = 24;
@@ -130,7 +130,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (7 <= value && value < 8)
+        if (7 <= fElapsedTime && fElapsedTime < 8)
         {
             uisSelf.spriteName = "numberCD23";
             GameinfoScript.CountNo = 23;
@@ -142,7 +142,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (8 <= value && value < 9)
+        if (8 <= fElapsedTime && fElapsedTime < 9)
         {
             uisSelf.spriteName = "numberCD22";
             GameinfoScript.CountNo = 22;
@@ -154,7 +154,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (9 <= value && value < 10)
+        if (9 <= fElapsedTime && fElapsedTime < 10)
         {
             uisSelf.spriteName = "numberCD21"; 
             GameinfoScript.CountNo = 21;
@@ -166,7 +166,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (10 <= value && value < 11)
+        if (10 <= fElapsedTime && fElapsedTime < 11)
         {
             uisSelf.spriteName = "numberCD20"; 
             GameinfoScript.CountNo = 20;
@@ -178,7 +178,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (11 <= value && value < 12)
+        if (11 <= fElapsedTime && fElapsedTime < 12)
         {
             uisSelf.spriteName = "numberCD19";
             GameinfoScript.CountNo = 19;
@@ -190,7 +190,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (12 <= value && value < 13)
+        if (12 <= fElapsedTime && fElapsedTime < 13)
         {
             uisSelf.spriteName = "numberCD18"; 
             GameinfoScript.CountNo = 18;
@@ -202,7 +202,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (13 <= value && value < 14)
+        if (13 <= fElapsedTime && fElapsedTime < 14)
         {
             uisSelf.spriteName = "numberCD17";
             GameinfoScript.CountNo = 17;
@@ -214,7 +214,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (14 <= value && value < 15)
+        if (14 <= fElapsedTime && fElapsedTime < 15)
         {
             uisSelf.spriteName = "numberCD16"; 
             GameinfoScript.CountNo = 16;
@@ -226,7 +226,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (15 <= value && value < 16)
+        if (15 <= fElapsedTime && fElapsedTime < 16)
         {
             uisSelf.spriteName = "numberCD15"; 
             GameinfoScript.CountNo = 15;
@@ -238,7 +238,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (16 <= value && value < 17)
+        if (16 <= fElapsedTime && fElapsedTime < 17)
         {
             uisSelf.spriteName = "numberCD14"; 
             GameinfoScript.CountNo = 14;
@@ -250,7 +250,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (17 <= value && value < 18)
+        if (17 <= fElapsedTime && fElapsedTime < 18)
         {
             uisSelf.spriteName = "numberCD13"; 
             GameinfoScript.CountNo = 13;
@@ -262,7 +262,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (18 <= value && value < 19)
+        if (18 <= fElapsedTime && fElapsedTime < 19)
         {
             uisSelf.spriteName = "numberCD12"; 
             GameinfoScript.CountNo = 12;
@@ -274,7 +274,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (19 <= value && value < 20)
+        if (19 <= fElapsedTime && fElapsedTime < 20)
         {
             uisSelf.spriteName = "numberCD11"; 
             GameinfoScript.CountNo = 11;
@@ -286,7 +286,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (20 <= value && value < 21)
+        if (20 <= fElapsedTime && fElapsedTime < 21)
         {
             uisSelf.spriteName = "numberCD10"; 
             GameinfoScript.CountNo = 10;
@@ -298,7 +298,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (21 <= value && value < 22)
+        if (21 <= fElapsedTime && fElapsedTime < 22)
         {
             uisSelf.spriteName = "numberCD09"; 
             GameinfoScript.CountNo = 9;
@@ -310,7 +310,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (22 <= value && value < 23)
+        if (22 <= fElapsedTime && fElapsedTime < 23)
         {
             uisSelf.spriteName = "numberCD08"; 
             GameinfoScript.CountNo = 8;
@@ -322,7 +322,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (23 <= value && value < 24)
+        if (23 <= fElapsedTime && fElapsedTime < 24)
         {
             uisSelf.spriteName = "numberCD07"; 
             GameinfoScript.CountNo = 7;
@@ -334,7 +334,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (24 <= value && value < 25)
+        if (24 <= fElapsedTime && fElapsedTime < 25)
         {
             uisSelf.spriteName = "numberCD06"; 
             GameinfoScript.CountNo = 6;
@@ -346,7 +346,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (25 <= value && value < 26)
+        if (25 <= fElapsedTime && fElapsedTime < 26)
         {
             uisSelf.spriteName = "numberCD05"; 
             GameinfoScript.CountNo = 5;
@@ -358,7 +358,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (26 <= value && value < 27)
+        if (26 <= fElapsedTime && fElapsedTime < 27)
         {
             uisSelf.spriteName = "numberCD04";
             GameinfoScript.CountNo = 4;
@@ -370,7 +370,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (27 <= value && value < 28)
+        if (27 <= fElapsedTime && fElapsedTime < 28)
         {
             uisSelf.spriteName = "numberCD03"; 
             GameinfoScript.CountNo = 3;
@@ -382,7 +382,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (28 <= value && value < 29)
+        if (28 <= fElapsedTime && fElapsedTime < 29)
         {
             uisSelf.spriteName = "numberCD02";
             GameinfoScript.CountNo = 2;
@@ -394,7 +394,7 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (29 <= value && value < 30)
+        if (29 <= fElapsedTime && fElapsedTime < 30)
         {
             uisSelf.spriteName = "numberCD01";
             GameinfoScript.CountNo = 1;
@@ -408,7 +408,7 @@ public class CountDown : MonoBehaviour {
 
         // The last window, 30 to 31 s, shows zero for one full second before the bad ending
         // starts.
-        if ( 30 <= value && value < 31)
+        if ( 30 <= fElapsedTime && fElapsedTime < 31)
         {
             uisSelf.spriteName = "numberCD00";
             GameinfoScript.CountNo = 0;
@@ -420,11 +420,11 @@ public class CountDown : MonoBehaviour {
             } 
         }
 
-        if (31 <= value)
+        if (31 <= fElapsedTime)
         {
-            // Resetting value and clearing the flag stop the count, so the coroutine is started
+            // Resetting fElapsedTime and clearing the flag stop the count, so the coroutine is started
             // only once.
-            value = 0.0f;
+            fElapsedTime = 0.0f;
             GameinfoScript.bCountDownFlg = false;
 
             StartCoroutine(WaitForBadEnd());
