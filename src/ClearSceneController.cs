@@ -203,7 +203,7 @@ public class ClearSceneController : MonoBehaviour
 			fBlinkTime += Time.deltaTime;
 			if (fClearBlinkTime < fBlinkTime)
 			{
-				StartCoroutine("WaitForIt", (UISpriteAnimation)uisaNicsEye);
+				StartCoroutine("WaitForIt", uisaNicsEye);
 			}
 		}
 	}
