@@ -94,7 +94,7 @@ public class TopSceneController : MonoBehaviour {
                 setIamgeSize, new Vector3(0, 0, 0));
 
             // 閉じるボタン設定の取得
-            HelpButton = (GameObject)resHelpPanel.transform.FindChild("Button").gameObject;
+            HelpButton = resHelpPanel.transform.FindChild("Button").gameObject;
             HelpPanelGbm = (GameButtonManager)HelpButton.GetComponent("GameButtonManager");
             HelpPanelGbm.selfFlg = false;
 
