@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
 
 /// <summary>
 /// Stage-three controller. It sits on the same object as the GameManager and hands most clicks to
@@ -118,12 +117,6 @@ public class Stage3 : MonoBehaviour
     private bool seedPackClickFlg = false;
     // 青い箱のロックの四桁の暗号
     private string strLockWord = "8463";
-    // 辞書1
-    static Dictionary<string, int> dictionary1;
-    // 辞書2
-    static Dictionary<string, int> dictionary2;
-    // 辞書3
-    static Dictionary<string, int> dictionary3;
 
     /// <summary>
     /// Awake runs before Start and before any click. The GameManager must already be attached to
