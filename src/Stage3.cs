@@ -705,11 +705,11 @@ public class Stage3 : MonoBehaviour
                 goZmLockBtn4Dummy = gameManagerObj.goZmPostCover.transform.FindChild( "DownBtn4" ).gameObject; 
                 goZmLockBtn5Dummy = gameManagerObj.goZmPostCover.transform.FindChild( "DownBtn5" ).gameObject; 
                 
-                gbmZmLockBtn1Dummy = (GameButtonManager)(object)goZmLockBtn1Dummy.GetComponent("GameButtonManager");    
-                gbmZmLockBtn2Dummy = (GameButtonManager)(object)goZmLockBtn2Dummy.GetComponent("GameButtonManager");
-                gbmZmLockBtn3Dummy = (GameButtonManager)(object)goZmLockBtn3Dummy.GetComponent("GameButtonManager");
-                gbmZmLockBtn4Dummy = (GameButtonManager)(object)goZmLockBtn4Dummy.GetComponent("GameButtonManager");
-                gbmZmLockBtn5Dummy = (GameButtonManager)(object)goZmLockBtn5Dummy.GetComponent("GameButtonManager");                                                                                                                                
+                gbmZmLockBtn1Dummy = (GameButtonManager)goZmLockBtn1Dummy.GetComponent("GameButtonManager");    
+                gbmZmLockBtn2Dummy = (GameButtonManager)goZmLockBtn2Dummy.GetComponent("GameButtonManager");
+                gbmZmLockBtn3Dummy = (GameButtonManager)goZmLockBtn3Dummy.GetComponent("GameButtonManager");
+                gbmZmLockBtn4Dummy = (GameButtonManager)goZmLockBtn4Dummy.GetComponent("GameButtonManager");
+                gbmZmLockBtn5Dummy = (GameButtonManager)goZmLockBtn5Dummy.GetComponent("GameButtonManager");                                                                                                                                
                    
                 // All five buttons are routed to inputLockPanelDummy.
                 gbmZmLockBtn1Dummy.functionName = "inputLockPanelDummy" ;
