@@ -578,8 +578,8 @@ public class Stage4 : MonoBehaviour{
 				// ハンドルを持っていないなら
 				if (!gameManagerObj.item4GetFlg && gameManagerObj.bHoleBg9Flg) {
 					goHandleInHoleBg9 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View9/HandleInHoleBg9",this.gameManagerObj.goPanelZoom.transform);	
-					UISprite uisGroundBg9 = (UISprite)goHandleInHoleBg9.GetComponent("UISprite");
-					uisGroundBg9.alpha = 1f;	
+					UISprite uisHandleInHoleBg9 = (UISprite)goHandleInHoleBg9.GetComponent("UISprite");
+					uisHandleInHoleBg9.alpha = 1f;	
 				}
 
 				break;
