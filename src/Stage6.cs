@@ -95,7 +95,7 @@ public class Stage6 : MonoBehaviour {
 
 	void Awake() {
 		masterObj = this.gameObject.transform.root.gameObject;
-		gameManagerObj = this.gameObject.GetComponent<GameManager>() as GameManager;
+		gameManagerObj = this.gameObject.GetComponent<GameManager>();
 
 		// ステージ毎に
 		gameManagerObj.baseAwake();
