@@ -345,8 +345,8 @@ public class Stage6 : MonoBehaviour {
 				AudioMng.instance.playBubble ();
 				// バブルモンスター出現
 				goBubbleMonster4	= MyLibrary.MyMethod._ObjectInstanceStartRetrun( "Prefabs/GameSecne/View15/BubbleMonster4", gameManagerObj.goUIPanel.transform );
-				UISprite murasakiBothweed = (UISprite)goBubbleMonster4.GetComponent("UISprite");
-				murasakiBothweed.alpha = 1f;
+				UISprite uisBubbleMonster4 = (UISprite)goBubbleMonster4.GetComponent("UISprite");
+				uisBubbleMonster4.alpha = 1f;
 			}
 			// 浴槽下の散乱1生成
 			if( !bFloorClearFlg) {
