@@ -463,7 +463,7 @@ public class Stage7 : MonoBehaviour
 					// With six or more items held, the battery is not picked up and an attention
 					// panel is shown instead. zoomEndClick and zmObjAllNoneActive remove that
 					// panel.
-					if(itemCount() >= 6){
+					if(itemCount() >= gameManagerObj.iItemGetMax){
 						goZoomAttention = MyLibrary.MyMethod._ObjectInstanceStartRetrun(
 							"Prefabs/GameSecne/Zoom/Attention",gameManagerObj.goPanelZoom.transform);
 						return;
@@ -492,7 +492,7 @@ public class Stage7 : MonoBehaviour
 					break;
 				case "Item8": //ミニカー
 					if(gameManagerObj.item8GetFlg) return;
-					if(itemCount() >= 6){
+					if(itemCount() >= gameManagerObj.iItemGetMax){
 						goZoomAttention = MyLibrary.MyMethod._ObjectInstanceStartRetrun(
 							"Prefabs/GameSecne/Zoom/Attention",gameManagerObj.goPanelZoom.transform);
 						return;
