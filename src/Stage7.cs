@@ -1892,8 +1892,8 @@ public class Stage7 : MonoBehaviour
 			goStarBlue = MyLibrary.MyMethod._ObjectInstanceStartRetrun(
 				"Prefabs/GameSecne/Item/StarBlue",gameManagerObj.goUIPanel.transform
 				,new Vector3(1f,1f,1f),new Vector3(21.65f,140f,0f));
-			UISprite uisFlushlightIcon = (UISprite)goStarBlue.GetComponent(typeof(UISprite));
-			uisFlushlightIcon.depth = 4 ;
+			UISprite uisStarBlue = (UISprite)goStarBlue.GetComponent(typeof(UISprite));
+			uisStarBlue.depth = 4 ;
 		}else if(iLumpTapNum >= 9 && bBlueStarDropFlg &&  PlayerPrefs.GetInt("iGalleryNo05") == 0 && !bGalleryCardDropFlg && gameManagerObj.item3GetFlg){
 			bGalleryCardDropFlg = true;
 			gameManagerObj.goGalleryZmItem = MyLibrary.MyMethod._ObjectInstanceStartRetrun(
