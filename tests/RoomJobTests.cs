@@ -8,9 +8,9 @@ public class RoomJobTests
 	// Room001 from its stage banner: the first talk, the door cut-scene, talk row 6, the first help.
 	const string Room1 = "send gameSceneMove;wait 1;send FrameTap;send FrameTap;send FrameTap;wait 7;send FrameTap;wait 1;send closeHelp";
 
-	static string Room(int k)
+	static string Room(int stage)
 	{
-		return "send roomSelectActionNomal " + k + ";wait 2;send gameSceneMove;wait 1";
+		return "send roomSelectActionNomal " + stage + ";wait 2;send gameSceneMove;wait 1";
 	}
 
 	static int Count(Game game, string line)
