@@ -61,9 +61,7 @@ public class GallerySceneController : MonoBehaviour {
 				if(iGallery1Flg == 1){
 						goLoadPrefab					= (GameObject)Resources.Load("Prefabs/GalleryScene/Photo1" , typeof(GameObject));
 						goGalleryIcon1					= (GameObject)Instantiate(goLoadPrefab, transform.position, transform.rotation); 
-						// This literal matches IconLock1Pos, so the unlocked and locked first slot
-						// share one spot.
-						ajustInstantiateObj(goGalleryIcon1, goUIPanel, new Vector3(0,30,0), iconScale);
+						ajustInstantiateObj(goGalleryIcon1, goUIPanel, IconLock1Pos, iconScale);
 				}else{
 						goGalleryLock1						= (GameObject)Instantiate(goLoadPrefabLock, transform.position, transform.rotation); 
 						ajustInstantiateObj(goGalleryLock1,goUIPanel, IconLock1Pos, iconLockScale);
