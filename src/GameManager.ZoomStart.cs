@@ -26,7 +26,7 @@ public partial class GameManager : MonoBehaviour {
 		uisHeaderHintButton.spriteName="common_header_hintOff";
 
 		// An unknown zoomType matches no case, so nothing is built, but the flag, header,
-		// sSoomObjName, footer and panel steps below still run.
+		// sZoomObjName, footer and panel steps below still run.
 		switch (zoomType) {		//View1
 		case "Item1":
 			// For items, the speech footer's button calls zoomEndClick with this item's type and
