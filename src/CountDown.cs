@@ -2,8 +2,8 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Thirty-second countdown. fElapsedTime counts elapsed seconds upward, and each whole second picks the
-/// shown sprite and the shared CountNo.
+/// Thirty-second countdown. fElapsedTime counts elapsed seconds upward, and each whole second picks
+/// the shown sprite and the shared CountNo.
 /// </summary>
 public class CountDown : MonoBehaviour {
 
@@ -422,8 +422,8 @@ public class CountDown : MonoBehaviour {
 
         if (31 <= fElapsedTime)
         {
-            // Resetting fElapsedTime and clearing the flag stop the count, so the coroutine is started
-            // only once.
+            // Resetting fElapsedTime and clearing the flag stop the count, so the coroutine is
+            // started only once.
             fElapsedTime = 0.0f;
             GameinfoScript.bCountDownFlg = false;
 
